@@ -23,7 +23,7 @@ namespace ZalleDor
             // path without that text is used unchanged.
             file = file.Replace("IA-QSO-Party-OutOfState", "ACLog");
 
-            if (!ZalleDor.ApplicationPath.DirectoryExists(file))
+            if (!ApplicationPath.DirectoryExists(file))
                 return;
 
             file = file + @"\WatchList.txt";
